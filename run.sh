@@ -73,7 +73,8 @@ case "${1:-}" in
   test)
     trap stop EXIT
     start
-    dotnet test "$top/tests/ConsultaCorrespondenciaExterna.Tests" -nologo
+    dotnet test "$top/tests/ConsultaCorrespondenciaExterna.Tests" -nologo 2>&1 | tee "$run/test.log"
+    sed -n 's/.*Failed: *\([0-9]*\), Passed: *\([0-9]*\),.*/\2 passed, \1 failed/p' "$run/test.log"
     ;;
   *) echo "usage: $0 start|stop|test" >&2; exit 2 ;;
 esac
