@@ -27,7 +27,7 @@ start() {
   local servers=""
   for app in "$stub:$STUB_PORT" "$site:$SITE_PORT"; do
     local dir=${app%:*} port=${app##*:}
-    MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$dir" /socket=tcp:127.0.0.1:$((port + 1000)) \
+    fastcgi-mono-server4 /applications=/:"$dir" /socket=tcp:127.0.0.1:$((port + 1000)) \
       > "$run/fcgi$port.log" 2>&1 &
     echo $! > "$run/$port.fcgi.pid"
     servers+="
