@@ -33,7 +33,10 @@ namespace Correspondencia.comun
                 {
                     using (Stream responseStream = respuesta.GetResponseStream())
                     {
-                        img = Image.FromStream(responseStream);
+                        // La imagen necesita su flujo mientras vive: se copia a memoria antes de cerrar la respuesta
+                        MemoryStream contenido = new MemoryStream();
+                        responseStream.CopyTo(contenido);
+                        img = Image.FromStream(contenido);
                     }
                 }
                 // Establece el tipo de contenido
@@ -41,8 +44,14 @@ namespace Correspondencia.comun
                 Response.ContentType = "image/jpeg";
 
                 // Sirve la imagen
-                img.Save(Response.OutputStream, ImageFormat.Jpeg);
-                img.Dispose();
+                try
+                {
+                    img.Save(Response.OutputStream, ImageFormat.Jpeg);
+                }
+                finally
+                {
+                    img.Dispose();
+                }
 
             }
             catch (Exception ex)
