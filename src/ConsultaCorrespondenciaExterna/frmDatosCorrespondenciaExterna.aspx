@@ -20,7 +20,7 @@
             <tr><th><asp:Label ID="lblReserva" runat="server" Text="Reserva" /></th><td><asp:TextBox ID="txtReserva" runat="server" ReadOnly="true" /></td></tr>
             <tr><th><asp:Label ID="lblPrioridad" runat="server" Text="Prioridad" /></th><td><asp:TextBox ID="txtPrioridad" runat="server" ReadOnly="true" /></td></tr>
             <tr><th><asp:Label ID="lblMedioRecepcion" runat="server" Text="Medio de recepción" /></th><td><asp:TextBox ID="txtMedioRecepcion" runat="server" ReadOnly="true" /></td></tr>
-            <tr><th><asp:Label ID="lblEstadoRespuesta" runat="server" Text="Estado de la respuesta" /></th><td><asp:TextBox ID="txtEstasdoRespuesta" runat="server" ReadOnly="true" /></td></tr>
+            <tr><th><asp:Label ID="lblEstadoRespuesta" runat="server" Text="Estado de la respuesta" /></th><td><asp:TextBox ID="txtEstadoRespuesta" runat="server" ReadOnly="true" /></td></tr>
             <tr><th><asp:Label ID="lblObjetivos" runat="server" Text="Objetivos" /></th><td><asp:TextBox ID="txtObjetivos" runat="server" ReadOnly="true" /></td></tr>
             <tr><th><asp:Label ID="lblResultadoGestion" runat="server" Text="Resultado de la gestión" /></th><td><asp:TextBox ID="txtResultadoGestion" runat="server" ReadOnly="true" /></td></tr>
         </table>

@@ -32,7 +32,7 @@ namespace ConsultaCorrespondenciaExterna
                     txtReserva.Text = dr["descreserva"].ToString();
                     txtPrioridad.Text = dr["descprior"].ToString();
                     txtMedioRecepcion.Text = dr["descmed"].ToString();
-                    txtEstasdoRespuesta.Text = dr["respuesta"].ToString();
+                    txtEstadoRespuesta.Text = dr["respuesta"].ToString();
                     txtObjetivos.Text = dr["Objetivos"].ToString();
                     txtResultadoGestion.Text = dr["descripcion_resultado_gestion"].ToString();
                 }

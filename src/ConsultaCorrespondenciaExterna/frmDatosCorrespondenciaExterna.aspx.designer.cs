@@ -50,7 +50,7 @@ namespace ConsultaCorrespondenciaExterna
 
         protected global::System.Web.UI.WebControls.Label lblEstadoRespuesta;
 
-        protected global::System.Web.UI.WebControls.TextBox txtEstasdoRespuesta;
+        protected global::System.Web.UI.WebControls.TextBox txtEstadoRespuesta;
 
         protected global::System.Web.UI.WebControls.Label lblObjetivos;
 
